@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public partial class VudioPlayer : MonoBehaviour
+{
+    private void Start()
+    {
+        music.Play();
+        // The music object outlives scene loads, so the track carries on across sections.
+        DontDestroyOnLoad(music);
+    }
+}
