@@ -1,8 +1,10 @@
 using UnityEngine;
 using UnityEngine.EventSystems;
+using UnityEngine.UI;
 
-public partial class Darg:global::UnityEngine.MonoBehaviour
+public partial class Darg:global::UnityEngine.MonoBehaviour,IDragHandler,IEndDragHandler
 {
+public GameObject stand;public Image disappearImage,showImage;public Text text;public Transform targetTras;private bool move;
 public void OnDrag(
 global::UnityEngine.EventSystems.PointerEventData eventData){
 // Converting through the rect keeps the image under the pointer on any canvas render mode.

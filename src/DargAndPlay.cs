@@ -1,8 +1,12 @@
 using UnityEngine;
 using UnityEngine.EventSystems;
+using UnityEngine.UI;
 
-public partial class DargAndPlay : MonoBehaviour
+public partial class DargAndPlay : MonoBehaviour, IDragHandler, IEndDragHandler
 {
+    public Transform stand, original;
+    public Image showImage;
+
     public void OnDrag(PointerEventData eventData)
     {
         var curRectTransform = GetComponent<RectTransform>();

@@ -1,9 +1,14 @@
 using UnityEngine;
 using UnityEngine.EventSystems;
+using UnityEngine.UI;
 
 
-public partial class MouseEnter : MonoBehaviour
+public partial class MouseEnter : MonoBehaviour, IPointerEnterHandler, IPointerExitHandler
 {
+    public Image show;
+    public AudioClip OpenDoorSound;
+    private AudioSource source;
+
     private void Start()
     {
         // Cached once; this object needs an AudioSource or entering throws.

@@ -1,8 +1,11 @@
 using UnityEngine;
 using UnityEngine.EventSystems;
+using UnityEngine.UI;
 
-public partial class Swipe : MonoBehaviour
+public partial class Swipe : MonoBehaviour, IDragHandler, IEndDragHandler
 {
+    public Image image, next, last;
+    public Transform lastpos, nowpos, nextpos;
     private float _offsetX = 0;
 
     public void OnDrag(PointerEventData eventData)

@@ -1,8 +1,10 @@
 using UnityEngine;
 using UnityEngine.EventSystems;
+using UnityEngine.UI;
 
-public partial class SwipeAndPlay : MonoBehaviour
+public partial class SwipeAndPlay : MonoBehaviour, IDragHandler, IEndDragHandler
 {
+    public Image showImage;
     private float _offsetX = 0;
 
     public void OnDrag(PointerEventData eventData)

@@ -4,6 +4,9 @@ using UnityEngine.Video;
 
 public partial class VideoPlayOnce : MonoBehaviour
 {
+    private VideoPlayer videoPlayer;
+    private RawImage rawImage;
+
     private void Start()
     {
         videoPlayer = GetComponent<VideoPlayer>();

@@ -2,6 +2,8 @@ using UnityEngine;
 
 public partial class VudioPlayer : MonoBehaviour
 {
+    public AudioSource music;
+
     private void Start()
     {
         music.Play();
