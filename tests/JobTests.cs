@@ -78,7 +78,7 @@ public class JobTests : Exhibit
         Send("Update");
         Assert.NotNull(image.texture);
         Send("Update", 30);
-        Assert.Equal(looping, On(video) && !video.GetComponent<VideoPlayer>().isPaused);
+        Assert.Equal((looping, !looping), (On(video), video.GetComponent<VideoPlayer>().isPaused));
     }
 
     [Fact]
