@@ -1,5 +1,4 @@
 // The start: one scene of the scripts in src/, played as the engine would.
-using System;
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.EventSystems;
@@ -9,24 +8,24 @@ using UnityEngine.Video;
 using static Exhibit;
 
 var scene = new Exhibit();
-var (darg, drop, enter, swipe, music) = (scene.darg, scene.dargAndPlay, scene.mouseEnter, scene.swipe, scene.vudioPlayer.music);
+var (darg, drop, enter, music) = (scene.darg, scene.dargAndPlay, scene.mouseEnter, scene.vudioPlayer.music);
 scene.Send("Start");
 Gesture(darg, 95);
 Gesture(drop, 190);
-Gesture(swipe, 80);
+Gesture(scene.swipe, 80);
 Gesture(scene.swipeAndPlay, 80);
 Enter(enter);
 var door = On(enter.show);
 Exit(enter);
 scene.skip.SkipHistory();
 scene.Send("Update", 110);
-Console.WriteLine($"""
+System.Console.WriteLine($"""
 Darg: image {On(darg.showImage)} at x {darg.showImage.transform.position.x:0}
 DargAndPlay: image {On(drop.showImage)}, picture back at x {drop.transform.position.x}
 MouseEnter: door {door}, then {On(enter.show)}
 Rotate: {scene.rotate.transform.eulerAngles.z} degrees
 Skip: {SceneManager.GetActiveScene().name}
-Swipe: image at x {swipe.image.transform.position.x}
+Swipe: image at x {scene.swipe.image.transform.position.x}
 SwipeAndPlay: image {On(scene.swipeAndPlay.showImage)}
 VideoPlay: {On(scene.videoPlay)}; VideoPlayOnce: {On(scene.videoPlayOnce)}
 VudioPlayer: music {music.isPlaying}, kept in {music.gameObject.scene.name}
@@ -35,7 +34,7 @@ VudioPlayer: music {music.isPlaying}, kept in {music.gameObject.scene.name}
 // The scene, wired as the editor would.
 public class Exhibit
 {
-    private readonly List<GameObject> objects = new();
+    private readonly List<GameObject> objects = [];
     public Darg darg;
     public DargAndPlay dargAndPlay;
     public MouseEnter mouseEnter;
@@ -89,7 +88,7 @@ public class Exhibit
 
     public static void Gesture(Component c, float x)
     {
-        var e = new PointerEventData { position = new Vector3(x, 0, 0), delta = new Vector3(x, 0, 0) };
+        var e = new PointerEventData { position = new(x, 0, 0), delta = new(x, 0, 0) };
         c.GetComponent<IDragHandler>().OnDrag(e);
         c.GetComponent<IEndDragHandler>().OnEndDrag(e);
     }

@@ -1,5 +1,4 @@
 // A plain stand-in for the Unity engine: only what src/ and the start call.
-using System;
 using System.Collections.Generic;
 using System.Linq;
 using static System.Reflection.BindingFlags;
@@ -75,7 +74,7 @@ namespace UnityEngine
         public static implicit operator N(Vector3 v) => new(v.x, v.y, v.z);
         public static implicit operator Vector3(N v) => new(v.X, v.Y, v.Z);
         public static float Distance(Vector3 a, Vector3 b) => N.Distance(a, b);
-        public static Vector3 Lerp(Vector3 a, Vector3 b, float t) => N.Lerp(a, b, Math.Clamp(t, 0, 1));
+        public static Vector3 Lerp(Vector3 a, Vector3 b, float t) => N.Lerp(a, b, System.Math.Clamp(t, 0, 1));
     }
 }
 

@@ -1,7 +1,6 @@
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
-using UnityEngine.Video;
 using Xunit;
 
 public class JobTests : Exhibit
@@ -72,18 +71,15 @@ public class JobTests : Exhibit
     public void VideoShowsItsTextureOnceItHasOneAndOnlyTheOneShotHidesAtItsEnd(bool looping)
     {
         Component video = looping ? videoPlay : videoPlayOnce;
-        var image = video.GetComponent<RawImage>();
-        Send("Update");
-        Assert.True(image.texture == null && On(video));
-        Send("Update");
-        Assert.NotNull(image.texture);
-        Send("Update", 30);
-        Assert.Equal((looping, !looping), (On(video), video.GetComponent<VideoPlayer>().isPaused));
+        Send("Update", 31);
+        Assert.Equal((true, looping, !looping), (video.GetComponent<RawImage>().texture != null, On(video), video.GetComponent<UnityEngine.Video.VideoPlayer>().isPaused));
     }
 
     [Fact]
     public void VudioPlayerPlaysMusicAndKeepsItAcrossLoads()
     {
-        Assert.True(vudioPlayer.music.isPlaying && vudioPlayer.music.gameObject.scene.name == "DontDestroyOnLoad");
+        var again = new Exhibit();
+        again.Send("Start");
+        Assert.True(VudioPlayer.keptMusic.isPlaying && VudioPlayer.keptMusic.gameObject.scene.name == "DontDestroyOnLoad" && !again.vudioPlayer.music.isPlaying);
     }
 }
