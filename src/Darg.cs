@@ -2,11 +2,11 @@ using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
 
-public partial class Darg:global::UnityEngine.MonoBehaviour,IDragHandler,IEndDragHandler
+public partial class Darg:MonoBehaviour,IDragHandler,IEndDragHandler
 {
 public GameObject stand;public Image disappearImage,showImage;public Text text;public Transform targetTras;private bool move;
 public void OnDrag(
-global::UnityEngine.EventSystems.PointerEventData eventData){
+PointerEventData eventData){
 // Converting through the rect keeps the image under the pointer on any canvas render mode.
 var cur_RectTransform=GetComponent<RectTransform>();
 Vector3 globalMousePos;
