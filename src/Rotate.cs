@@ -4,6 +4,6 @@ public partial class Rotate : MonoBehaviour {
     public float m_RotateSpeed = 5.0f;
     private void Update () {
         // Runs per frame without deltaTime, so spin speed follows frame rate.
-        transform.Rotate (new Vector3(0.0f,0.0f,1.0f),m_RotateSpeed);
+        transform.Rotate (Vector3.forward,m_RotateSpeed);
     }
 }

@@ -73,6 +73,7 @@ namespace UnityEngine
     {
         public static implicit operator N(Vector3 v) => new(v.x, v.y, v.z);
         public static implicit operator Vector3(N v) => new(v.X, v.Y, v.Z);
+        public static Vector3 forward => new(0, 0, 1);
         public static float Distance(Vector3 a, Vector3 b) => N.Distance(a, b);
         public static Vector3 Lerp(Vector3 a, Vector3 b, float t) => N.Lerp(a, b, System.Math.Clamp(t, 0, 1));
     }
